@@ -1,0 +1,50 @@
+// Stand-in for the Alipay payment service (billing: not rebuilt here).
+// Payment.Alipay makes the pay address from the order (number, price, subject) and returns its QR code;
+// every order stays unpaid unless a test's own call marks it paid with MarkPaid.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Text;
+using ThoughtWorks.QRCode.Codec;
+
+namespace Alipay
+{
+    public class Payment
+    {
+        private static readonly HashSet<string> paid = new HashSet<string>();
+
+        /// <summary>
+        /// For tests only: the buyer has paid this order.
+        /// </summary>
+        public static void MarkPaid(string outTradeNo)
+        {
+            lock (paid)
+            {
+                paid.Add(outTradeNo);
+            }
+        }
+
+        /// <summary>
+        /// 0 paid, 1 cancelled, 2 unpaid.
+        /// </summary>
+        public int PaymentResults(string outTradeNo)
+        {
+            lock (paid)
+            {
+                return paid.Contains(outTradeNo) ? 0 : 2;
+            }
+        }
+
+        public Bitmap Alipay(string outTradeNo, string price, string subject, ref string message)
+        {
+            if (string.IsNullOrEmpty(outTradeNo) || string.IsNullOrEmpty(price))
+            {
+                message = "订单信息不完整";
+                return null;
+            }
+            string url = "https://qr.alipay.example/pay?out_trade_no=" + outTradeNo + "&total_amount=" + price + "&subject=" + Uri.EscapeDataString(subject ?? "");
+            message = url;
+            return new QRCodeEncoder().Encode(url, Encoding.UTF8);
+        }
+    }
+}
