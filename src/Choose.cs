@@ -12,17 +12,17 @@ namespace LANRONOR
         private void pbMini_Click(object sender, EventArgs e)
         {
             this.ShowIcon = false;
-            // The form has no taskbar button and no border, so once minimised it can only be
-            // restored from code.
+            // 没有边框的窗体最小化前显示任务栏按钮，才能还原
+            this.ShowInTaskbar = true;
             this.WindowState = FormWindowState.Minimized;
         }
 
-        /// <summary>
-        /// MouseClick fires for any mouse button, so a right click also closes the dialog.
-        /// </summary>
         private void pbClosed_MouseClick(object sender, MouseEventArgs e)
         {
-            this.Close();
+            if (e.Button == MouseButtons.Left)
+            {
+                this.Close();
+            }
         }
     }
 }

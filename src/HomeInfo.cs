@@ -1756,7 +1756,6 @@ namespace LANRONOR
             ini1.Write_ini("NcSelect", this.select.ToString(), "Node");
             ini1.Write_ini("NgMenu", ngmenu, "Node");
 
-            Application.Exit();
             Application.ExitThread();
             System.Environment.Exit(0);
             this.Dispose(true);
@@ -2756,6 +2755,7 @@ namespace LANRONOR
             {
                 plOthers.Visible = true;
                 plModel.Visible = false;
+                new Choose().ShowDialog();
             }
             else
             {

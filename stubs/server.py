@@ -15,7 +15,7 @@ import sys
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 from urllib.parse import parse_qs, urlsplit
 
-PICTURE = open(os.path.join(os.path.dirname(os.path.abspath(__file__)), '..', 'src', 'Properties', 'blank.png'), 'rb').read()
+PICTURE = open(os.path.join(os.path.dirname(os.path.abspath(__file__)), '..', 'src', 'Properties', 'blank_icon.png'), 'rb').read()
 QQ_OPENID = 'QQ0123456789ABCDEF0123456789ABCD'
 WX_USER = {'openid': 'oWX0123456789abcdefghijklmn', 'nickname': '微信测试用户',
            'headimgurl': 'http://thirdwx.qlogo.cn/mmopen/testaccount/132'}
