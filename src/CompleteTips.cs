@@ -43,7 +43,7 @@ namespace LANRONOR
         {
             try
             {
-                Process.Start(Path.GetDirectoryName(outPath));
+                Process.Start(Path.GetDirectoryName(outPath.Replace('\\', Path.DirectorySeparatorChar)));
             }
             catch (Exception)
             {

@@ -84,6 +84,7 @@ namespace LANRONOR
             // timer1
             // 
             this.timer1.Interval = 2000;
+            this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
             // 
             // lblPrice
             // 

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Net.Sockets;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -27,6 +29,7 @@ namespace LANRONOR.Tests
         /// </summary>
         public static HomeInfo Start(string ini = "[Node]\r\nNcSelect=3\r\n")
         {
+            StandIn.Start();
             File.WriteAllText(Path.Combine(Dir, "Configuration.ini"), ini);
             HomeInfo.isReg = false;
             HomeInfo home = new HomeInfo();
@@ -96,6 +99,46 @@ namespace LANRONOR.Tests
             };
             timer.Start();
             return timer;
+        }
+        }
+
+    /// <summary>
+    /// The stand-in for the product's server and the sign-in services (stubs/server.py) on a free port,
+    /// pointed at as the README's start command does (proxy for http, SIGNIN_SERVER for https).
+    /// </summary>
+    public static class StandIn
+    {
+        private static Process process;
+
+        /// <summary>
+        /// The posts the server took, one line each.
+        /// </summary>
+        public static readonly List<string> Posts = new List<string>();
+
+        public static void Start()
+        {
+            if (process != null && !process.HasExited)
+            {
+                return;
+            }
+            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            int port = ((IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            string dir = UI.Dir;
+            while (!File.Exists(Path.Combine(dir, "stubs", "server.py")))
+            {
+                dir = Path.GetDirectoryName(dir.TrimEnd('/'));
+            }
+            process = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(dir, "stubs", "server.py") + "\" " + port) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
+            process.OutputDataReceived += (s, e) => { if (e.Data != null) lock (Posts) Posts.Add(e.Data); };
+            process.ErrorDataReceived += (s, e) => { };
+            process.BeginOutputReadLine();
+            process.BeginErrorReadLine();
+            AppDomain.CurrentDomain.ProcessExit += (s, e) => process.Kill();
+            Assert.True(UI.WaitFor(() => { try { new TcpClient("127.0.0.1", port).Close(); return true; } catch (SocketException) { return false; } }, 10000));
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + port);
+            Environment.SetEnvironmentVariable("SIGNIN_SERVER", "http://127.0.0.1:" + port);
         }
     }
 }
