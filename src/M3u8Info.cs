@@ -89,7 +89,7 @@ namespace LANRONOR
                     process.Start();
                     process.StandardError.ReadToEnd();
                     process.WaitForExit();
-                    ok = process.ExitCode == 0 && (File.Exists(output) || File.Exists(output.Replace('\\', Path.DirectorySeparatorChar)));
+                    ok = process.ExitCode == 0 && File.Exists(output);
                 }
             }
             catch (Exception)
