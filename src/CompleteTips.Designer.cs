@@ -37,7 +37,6 @@ namespace LANRONOR
             this.btnClose.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btnClose.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnClose.FlatAppearance.BorderSize = 0;
-            this.btnClose.Font = new System.Drawing.Font("微软雅黑", 9F);
             this.btnClose.Location = new System.Drawing.Point(380, 8);
             this.btnClose.Name = "btnClose";
             this.btnClose.Size = new System.Drawing.Size(32, 28);
@@ -49,7 +48,6 @@ namespace LANRONOR
             // 
             // lblMsg
             // 
-            this.lblMsg.Font = new System.Drawing.Font("微软雅黑", 9F);
             this.lblMsg.Location = new System.Drawing.Point(30, 60);
             this.lblMsg.Name = "lblMsg";
             this.lblMsg.Size = new System.Drawing.Size(360, 80);
@@ -59,7 +57,6 @@ namespace LANRONOR
             // btnOpenFolder
             // 
             this.btnOpenFolder.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.btnOpenFolder.Font = new System.Drawing.Font("微软雅黑", 9F);
             this.btnOpenFolder.Location = new System.Drawing.Point(110, 170);
             this.btnOpenFolder.Name = "btnOpenFolder";
             this.btnOpenFolder.Size = new System.Drawing.Size(100, 32);
@@ -71,7 +68,6 @@ namespace LANRONOR
             // btnOK
             // 
             this.btnOK.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.btnOK.Font = new System.Drawing.Font("微软雅黑", 9F);
             this.btnOK.Location = new System.Drawing.Point(230, 170);
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new System.Drawing.Size(90, 32);
@@ -89,7 +85,6 @@ namespace LANRONOR
             this.Controls.Add(this.lblMsg);
             this.Controls.Add(this.btnClose);
             this.Controls.Add(this.lblTitle);
-            this.Font = new System.Drawing.Font("微软雅黑", 9F);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Name = "CompleteTips";
             this.ShowInTaskbar = false;

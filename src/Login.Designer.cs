@@ -40,7 +40,6 @@ namespace LANRONOR
             this.btnClose.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btnClose.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnClose.FlatAppearance.BorderSize = 0;
-            this.btnClose.Font = new System.Drawing.Font("微软雅黑", 9F);
             this.btnClose.Location = new System.Drawing.Point(420, 8);
             this.btnClose.Name = "btnClose";
             this.btnClose.Size = new System.Drawing.Size(32, 28);
@@ -53,7 +52,6 @@ namespace LANRONOR
             // lblEmail
             // 
             this.lblEmail.AutoSize = true;
-            this.lblEmail.Font = new System.Drawing.Font("微软雅黑", 9F);
             this.lblEmail.Location = new System.Drawing.Point(40, 78);
             this.lblEmail.Name = "lblEmail";
             this.lblEmail.Size = new System.Drawing.Size(44, 20);
@@ -62,7 +60,6 @@ namespace LANRONOR
             // 
             // txtEmail
             // 
-            this.txtEmail.Font = new System.Drawing.Font("微软雅黑", 9F);
             this.txtEmail.Location = new System.Drawing.Point(96, 75);
             this.txtEmail.Name = "txtEmail";
             this.txtEmail.Size = new System.Drawing.Size(220, 27);
@@ -71,7 +68,6 @@ namespace LANRONOR
             // btnEmailLogin
             // 
             this.btnEmailLogin.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.btnEmailLogin.Font = new System.Drawing.Font("微软雅黑", 9F);
             this.btnEmailLogin.Location = new System.Drawing.Point(328, 73);
             this.btnEmailLogin.Name = "btnEmailLogin";
             this.btnEmailLogin.Size = new System.Drawing.Size(90, 30);
@@ -83,7 +79,6 @@ namespace LANRONOR
             // lblOther
             // 
             this.lblOther.AutoSize = true;
-            this.lblOther.Font = new System.Drawing.Font("微软雅黑", 9F);
             this.lblOther.ForeColor = System.Drawing.Color.Gray;
             this.lblOther.Location = new System.Drawing.Point(40, 140);
             this.lblOther.Name = "lblOther";
@@ -94,7 +89,6 @@ namespace LANRONOR
             // btnQQ
             // 
             this.btnQQ.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.btnQQ.Font = new System.Drawing.Font("微软雅黑", 9F);
             this.btnQQ.Location = new System.Drawing.Point(96, 180);
             this.btnQQ.Name = "btnQQ";
             this.btnQQ.Size = new System.Drawing.Size(120, 36);
@@ -106,7 +100,6 @@ namespace LANRONOR
             // btnWeixin
             // 
             this.btnWeixin.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.btnWeixin.Font = new System.Drawing.Font("微软雅黑", 9F);
             this.btnWeixin.Location = new System.Drawing.Point(244, 180);
             this.btnWeixin.Name = "btnWeixin";
             this.btnWeixin.Size = new System.Drawing.Size(120, 36);
@@ -128,7 +121,6 @@ namespace LANRONOR
             this.Controls.Add(this.lblEmail);
             this.Controls.Add(this.btnClose);
             this.Controls.Add(this.lblTitle);
-            this.Font = new System.Drawing.Font("微软雅黑", 9F);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Name = "Login";
             this.ShowInTaskbar = false;

@@ -39,7 +39,6 @@ namespace LANRONOR
             this.btnClose.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btnClose.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnClose.FlatAppearance.BorderSize = 0;
-            this.btnClose.Font = new System.Drawing.Font("微软雅黑", 9F);
             this.btnClose.Location = new System.Drawing.Point(440, 8);
             this.btnClose.Name = "btnClose";
             this.btnClose.Size = new System.Drawing.Size(32, 28);
@@ -52,7 +51,6 @@ namespace LANRONOR
             // lblInput
             // 
             this.lblInput.AutoSize = true;
-            this.lblInput.Font = new System.Drawing.Font("微软雅黑", 9F);
             this.lblInput.Location = new System.Drawing.Point(20, 55);
             this.lblInput.Name = "lblInput";
             this.lblInput.Size = new System.Drawing.Size(200, 20);
@@ -61,7 +59,6 @@ namespace LANRONOR
             // 
             // txtInput
             // 
-            this.txtInput.Font = new System.Drawing.Font("微软雅黑", 9F);
             this.txtInput.Location = new System.Drawing.Point(20, 82);
             this.txtInput.Name = "txtInput";
             this.txtInput.Size = new System.Drawing.Size(350, 27);
@@ -70,7 +67,6 @@ namespace LANRONOR
             // btnBrowse
             // 
             this.btnBrowse.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.btnBrowse.Font = new System.Drawing.Font("微软雅黑", 9F);
             this.btnBrowse.Location = new System.Drawing.Point(382, 80);
             this.btnBrowse.Name = "btnBrowse";
             this.btnBrowse.Size = new System.Drawing.Size(78, 30);
@@ -82,7 +78,6 @@ namespace LANRONOR
             // btnStart
             // 
             this.btnStart.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.btnStart.Font = new System.Drawing.Font("微软雅黑", 9F);
             this.btnStart.Location = new System.Drawing.Point(185, 128);
             this.btnStart.Name = "btnStart";
             this.btnStart.Size = new System.Drawing.Size(110, 32);
@@ -93,7 +88,6 @@ namespace LANRONOR
             // 
             // lblStatus
             // 
-            this.lblStatus.Font = new System.Drawing.Font("微软雅黑", 9F);
             this.lblStatus.Location = new System.Drawing.Point(20, 172);
             this.lblStatus.Name = "lblStatus";
             this.lblStatus.Size = new System.Drawing.Size(440, 50);
@@ -111,7 +105,6 @@ namespace LANRONOR
             this.Controls.Add(this.lblInput);
             this.Controls.Add(this.btnClose);
             this.Controls.Add(this.lblTitle);
-            this.Font = new System.Drawing.Font("微软雅黑", 9F);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Name = "M3u8Info";
             this.ShowInTaskbar = false;

@@ -38,7 +38,6 @@ namespace LANRONOR
             this.btnClose.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btnClose.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnClose.FlatAppearance.BorderSize = 0;
-            this.btnClose.Font = new System.Drawing.Font("微软雅黑", 9F);
             this.btnClose.Location = new System.Drawing.Point(380, 8);
             this.btnClose.Name = "btnClose";
             this.btnClose.Size = new System.Drawing.Size(32, 28);
@@ -50,7 +49,6 @@ namespace LANRONOR
             // 
             // lblMsg
             // 
-            this.lblMsg.Font = new System.Drawing.Font("微软雅黑", 9F);
             this.lblMsg.Location = new System.Drawing.Point(30, 60);
             this.lblMsg.Name = "lblMsg";
             this.lblMsg.Size = new System.Drawing.Size(360, 80);
@@ -60,7 +58,6 @@ namespace LANRONOR
             // btnLogin
             // 
             this.btnLogin.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.btnLogin.Font = new System.Drawing.Font("微软雅黑", 9F);
             this.btnLogin.Location = new System.Drawing.Point(60, 170);
             this.btnLogin.Name = "btnLogin";
             this.btnLogin.Size = new System.Drawing.Size(90, 32);
@@ -72,7 +69,6 @@ namespace LANRONOR
             // btnBuy
             // 
             this.btnBuy.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.btnBuy.Font = new System.Drawing.Font("微软雅黑", 9F);
             this.btnBuy.Location = new System.Drawing.Point(165, 170);
             this.btnBuy.Name = "btnBuy";
             this.btnBuy.Size = new System.Drawing.Size(90, 32);
@@ -84,7 +80,6 @@ namespace LANRONOR
             // btnTrial
             // 
             this.btnTrial.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.btnTrial.Font = new System.Drawing.Font("微软雅黑", 9F);
             this.btnTrial.Location = new System.Drawing.Point(270, 170);
             this.btnTrial.Name = "btnTrial";
             this.btnTrial.Size = new System.Drawing.Size(90, 32);
@@ -103,7 +98,6 @@ namespace LANRONOR
             this.Controls.Add(this.lblMsg);
             this.Controls.Add(this.btnClose);
             this.Controls.Add(this.lblTitle);
-            this.Font = new System.Drawing.Font("微软雅黑", 9F);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Name = "Prompt";
             this.ShowInTaskbar = false;

@@ -32,7 +32,6 @@ namespace LANRONOR
             // 
             // lblMsg
             // 
-            this.lblMsg.Font = new System.Drawing.Font("微软雅黑", 9F);
             this.lblMsg.Location = new System.Drawing.Point(30, 55);
             this.lblMsg.Name = "lblMsg";
             this.lblMsg.Size = new System.Drawing.Size(360, 100);
@@ -42,7 +41,6 @@ namespace LANRONOR
             // btnClose
             // 
             this.btnClose.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.btnClose.Font = new System.Drawing.Font("微软雅黑", 9F);
             this.btnClose.Location = new System.Drawing.Point(165, 170);
             this.btnClose.Name = "btnClose";
             this.btnClose.Size = new System.Drawing.Size(90, 32);
@@ -58,7 +56,6 @@ namespace LANRONOR
             this.Controls.Add(this.btnClose);
             this.Controls.Add(this.lblMsg);
             this.Controls.Add(this.lblTitle);
-            this.Font = new System.Drawing.Font("微软雅黑", 9F);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Name = "ServiceTips";
             this.ShowInTaskbar = false;
