@@ -45,14 +45,7 @@ namespace LANRONOR
                 MessageBox.Show("请输入邮箱");
                 return;
             }
-            try
-            {
-                DoLogin("3", email, email, "", "", "");
-            }
-            catch (Exception)
-            {
-                MessageBox.Show("登录失败，请稍后再试");
-            }
+            DoLogin("3", email, email, "", "", "");
         }
 
         /// <summary>
@@ -60,37 +53,16 @@ namespace LANRONOR
         /// </summary>
         private void btnQQ_Click(object sender, EventArgs e)
         {
-            try
-            {
-                string answer = Common.SendRequest("https://graph.qq.com/oauth2.0/authorize?response_type=code&client_id=YOUR_QQ_APP_ID&redirect_uri=http%3A%2F%2Fwww.converter.example%2Fqqlogin&state=login");
-                string code = GetCode(answer);
-                if (string.IsNullOrEmpty(code))
-                {
-                    MessageBox.Show("登录失败，请稍后再试");
-                    return;
-                }
-                Dictionary<string, object> tokenInfo = ParseJson(Common.SendRequest("https://graph.qq.com/oauth2.0/token?grant_type=authorization_code&client_id=YOUR_QQ_APP_ID&client_secret=YOUR_QQ_APP_KEY&code=" + code + "&redirect_uri=http%3A%2F%2Fwww.converter.example%2Fqqlogin&fmt=json&need_openid=1"));
-                string token = GetValue(tokenInfo, "access_token");
-                string refreshToken = GetValue(tokenInfo, "refresh_token");
-                string openId = GetValue(tokenInfo, "openid");
-                if (string.IsNullOrEmpty(token) || string.IsNullOrEmpty(openId))
-                {
-                    MessageBox.Show("登录失败，请稍后再试");
-                    return;
-                }
-                Dictionary<string, object> userInfo = ParseJson(Common.SendRequest("https://graph.qq.com/user/get_user_info?access_token=" + token + "&oauth_consumer_key=YOUR_QQ_APP_ID&openid=" + openId));
-                string nickname = GetValue(userInfo, "nickname");
-                if (string.IsNullOrEmpty(nickname))
-                {
-                    MessageBox.Show("登录失败，请稍后再试");
-                    return;
-                }
-                DoLogin("1", openId, nickname, token, refreshToken ?? "", "");
-            }
-            catch (Exception)
+            string code;
+            Dictionary<string, object> token = GetToken("https://graph.qq.com/oauth2.0/authorize?response_type=code&client_id=YOUR_QQ_APP_ID&redirect_uri=http%3A%2F%2Fwww.converter.example%2Fqqlogin&state=login",
+                "https://graph.qq.com/oauth2.0/token?grant_type=authorization_code&client_id=YOUR_QQ_APP_ID&client_secret=YOUR_QQ_APP_KEY&redirect_uri=http%3A%2F%2Fwww.converter.example%2Fqqlogin&fmt=json&need_openid=1&code=", out code);
+            string nickname = token == null ? null : GetValue(ParseJson(Common.SendRequest("https://graph.qq.com/user/get_user_info?access_token=" + GetValue(token, "access_token") + "&oauth_consumer_key=YOUR_QQ_APP_ID&openid=" + GetValue(token, "openid"))), "nickname");
+            if (nickname == null)
             {
                 MessageBox.Show("登录失败，请稍后再试");
+                return;
             }
+            DoLogin("1", GetValue(token, "openid"), nickname, GetValue(token, "access_token"), GetValue(token, "refresh_token") ?? "", "");
         }
 
         /// <summary>
@@ -98,37 +70,28 @@ namespace LANRONOR
         /// </summary>
         private void btnWeixin_Click(object sender, EventArgs e)
         {
-            try
-            {
-                string answer = Common.SendRequest("https://open.weixin.qq.com/connect/qrconnect?appid=YOUR_WX_APP_ID&redirect_uri=http%3A%2F%2Fwww.converter.example%2Fwxlogin&response_type=code&scope=snsapi_login&state=login");
-                string code = GetCode(answer);
-                if (string.IsNullOrEmpty(code))
-                {
-                    MessageBox.Show("登录失败，请稍后再试");
-                    return;
-                }
-                Dictionary<string, object> tokenInfo = ParseJson(Common.SendRequest("https://api.weixin.qq.com/sns/oauth2/access_token?appid=YOUR_WX_APP_ID&secret=YOUR_WX_APP_SECRET&code=" + code + "&grant_type=authorization_code"));
-                string token = GetValue(tokenInfo, "access_token");
-                string refreshToken = GetValue(tokenInfo, "refresh_token");
-                string openId = GetValue(tokenInfo, "openid");
-                if (string.IsNullOrEmpty(token) || string.IsNullOrEmpty(openId))
-                {
-                    MessageBox.Show("登录失败，请稍后再试");
-                    return;
-                }
-                OAuthUser user = Common.Get_UserInfo(token, openId);
-                if (user == null)
-                {
-                    MessageBox.Show("登录失败，请稍后再试");
-                    return;
-                }
-                ini.Write_ini("weixin_code", code, "Node");
-                DoLogin("2", openId, user.nickname ?? "", token, refreshToken ?? "", user.headimgurl ?? "");
-            }
-            catch (Exception)
+            string code;
+            Dictionary<string, object> token = GetToken("https://open.weixin.qq.com/connect/qrconnect?appid=YOUR_WX_APP_ID&redirect_uri=http%3A%2F%2Fwww.converter.example%2Fwxlogin&response_type=code&scope=snsapi_login&state=login",
+                "https://api.weixin.qq.com/sns/oauth2/access_token?appid=YOUR_WX_APP_ID&secret=YOUR_WX_APP_SECRET&grant_type=authorization_code&code=", out code);
+            OAuthUser user = token == null ? null : Common.Get_UserInfo(GetValue(token, "access_token"), GetValue(token, "openid"));
+            if (user == null)
             {
                 MessageBox.Show("登录失败，请稍后再试");
+                return;
             }
+            ini.Write_ini("weixin_code", code, "Node");
+            DoLogin("2", GetValue(token, "openid"), user.nickname, GetValue(token, "access_token"), GetValue(token, "refresh_token") ?? "", user.headimgurl ?? "");
+        }
+
+        /// <summary>
+        /// 授权得到 code，再换 access_token、refresh_token 和 openid；失败时返回 null
+        /// </summary>
+        private static Dictionary<string, object> GetToken(string authorizeUrl, string tokenUrl, out string code)
+        {
+            Match m = Regex.Match(Common.SendRequest(authorizeUrl), "code=([^&\\s\"]+)");
+            code = m.Success ? m.Groups[1].Value : "";
+            Dictionary<string, object> token = m.Success ? ParseJson(Common.SendRequest(tokenUrl + code)) : null;
+            return GetValue(token, "access_token") != null && GetValue(token, "openid") != null ? token : null;
         }
 
         /// <summary>
@@ -186,16 +149,6 @@ namespace LANRONOR
             }
             this.DialogResult = DialogResult.OK;
             this.Close();
-        }
-
-        private static string GetCode(string answer)
-        {
-            if (string.IsNullOrEmpty(answer))
-            {
-                return "";
-            }
-            Match m = Regex.Match(answer, "code=([^&\\s\"]+)");
-            return m.Success ? m.Groups[1].Value : "";
         }
 
         private static Dictionary<string, object> ParseJson(string json)
