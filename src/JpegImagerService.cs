@@ -29,10 +29,8 @@ namespace LANRONOR
                         if (codec.FormatID == ImageFormat.Jpeg.Guid)
                         {
                             target.Save(outPath, codec, ep);
-                            return true;
                         }
                     }
-                    target.Save(outPath, ImageFormat.Jpeg);
                 }
                 return true;
             }

@@ -43,7 +43,6 @@ namespace Alipay
                 return null;
             }
             string url = "https://qr.alipay.example/pay?out_trade_no=" + outTradeNo + "&total_amount=" + price + "&subject=" + Uri.EscapeDataString(subject ?? "");
-            message = url;
             return new QRCodeEncoder().Encode(url, Encoding.UTF8);
         }
     }
