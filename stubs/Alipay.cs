@@ -1,7 +1,6 @@
 // Stand-in for the Alipay payment service (billing: not rebuilt here).
-// Payment.Alipay makes the pay address from the order (number, price, subject) and returns its QR code;
+// Payment.Alipay makes a short pay address from the order number and returns its QR code;
 // every order stays unpaid unless a test's own call marks it paid with MarkPaid.
-using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Text;
@@ -42,8 +41,7 @@ namespace Alipay
                 message = "订单信息不完整";
                 return null;
             }
-            string url = "https://qr.alipay.example/pay?out_trade_no=" + outTradeNo + "&total_amount=" + price + "&subject=" + Uri.EscapeDataString(subject ?? "");
-            return new QRCodeEncoder().Encode(url, Encoding.UTF8);
+            return new QRCodeEncoder().Encode("https://qr.alipay.example/" + outTradeNo, Encoding.UTF8);
         }
     }
 }

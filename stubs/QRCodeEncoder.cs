@@ -24,7 +24,7 @@ namespace ThoughtWorks.QRCode.Codec
         public int QRCodeVersion { get; set; }
 
         /// <summary>
-        /// Pixels per module.
+        /// Pixels per module; the code is drawn without a white margin.
         /// </summary>
         public int QRCodeScale { get; set; } = 4;
 
@@ -34,7 +34,7 @@ namespace ThoughtWorks.QRCode.Codec
             using (QRCodeGenerator generator = new QRCodeGenerator())
             using (QRCodeData data = generator.CreateQrCode(content, level, encoding.WebName == "utf-8", false, QRCodeGenerator.EciMode.Default, QRCodeVersion == 0 ? -1 : QRCodeVersion))
             {
-                return new Bitmap(new MemoryStream(new PngByteQRCode(data).GetGraphic(QRCodeScale)));
+                return new Bitmap(new MemoryStream(new PngByteQRCode(data).GetGraphic(QRCodeScale, false)));
             }
         }
     }

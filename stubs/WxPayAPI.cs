@@ -1,5 +1,5 @@
 // Stand-in for the WeChat Pay SDK (billing: not rebuilt here).
-// NativePay.GetPayUrl makes the pay address from the order (number, product, price); OrderQuery answers
+// NativePay.GetPayUrl makes a short pay address that leads back to the order number; OrderQuery answers
 // every order NOTPAY unless a test's own call marks it paid with WxPayApi.MarkPaid.
 using System;
 using System.Collections.Generic;
@@ -64,11 +64,17 @@ namespace WxPayAPI
     public class NativePay
     {
         /// <summary>
-        /// The pay address of the order (fee in yuan, sent in fen).
+        /// The pay address of the order, as short as the real service's: its code is the digits of the
+        /// order number (after "WX") in base 36.
         /// </summary>
         public string GetPayUrl(int fee, string productId, string productName, string tag, string attach, string body, string outTradeNo)
         {
-            return "weixin://wxpay/bizpayurl?out_trade_no=" + outTradeNo + "&product_id=" + productId + "&total_fee=" + (fee * 100) + "&body=" + Uri.EscapeDataString(body ?? "");
+            string code = "";
+            for (decimal n = decimal.Parse(outTradeNo.Substring(2)); n > 0; n = decimal.Truncate(n / 36))
+            {
+                code = "0123456789abcdefghijklmnopqrstuvwxyz"[(int)(n % 36)] + code;
+            }
+            return "weixin://wxpay/bizpayurl?pr=" + code;
         }
     }
 }

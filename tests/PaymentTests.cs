@@ -148,6 +148,8 @@ namespace LANRONOR.Tests
                     Assert.NotEqual(lastOrder, Order(pt));
                     Assert.NotNull(QRCode(pt));
                     Assert.NotSame(lastCode, QRCode(pt));
+                    PictureBox box = UI.Get<PictureBox>(pt, "pbQRcode");
+                    Assert.True(QRCode(pt).Width <= box.Width && QRCode(pt).Height <= box.Height, "the code is cut off");
                     string post = PostOf(Order(pt));
                     Assert.Contains("price=" + expectedPrice + "&", post);
                     Assert.Contains("buyType=" + buyType, post);
