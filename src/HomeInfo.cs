@@ -1296,11 +1296,14 @@ namespace LANRONOR
             if (flag1)
             {
 
-                path_list.Clear();
-                pbStart.Enabled = true;
-                CompleteTips ct = new CompleteTips(isReg, outPath, fileType);
-                ct.StartPosition = FormStartPosition.CenterScreen;
-                DialogResult result = ct.ShowDialog();
+                this.Invoke(new BackGroundWorkers(() =>
+                {
+                    path_list.Clear();
+                    pbStart.Enabled = true;
+                    CompleteTips ct = new CompleteTips(isReg, outPath, fileType);
+                    ct.StartPosition = FormStartPosition.CenterScreen;
+                    DialogResult result = ct.ShowDialog();
+                }));
 
             }
 

@@ -234,7 +234,7 @@ namespace LANRONOR
             Rectangle top = new Rectangle(r.X, r.Y, r.Width, half);
             Rectangle bottom = new Rectangle(r.X, r.Y + half, r.Width, r.Height - half);
             DrawString(g, this.ButtonText, this.Font, this.ForeColor, top, StringAlignment.Near);
-            using (Font small = new Font(this.Font.FontFamily, Math.Max(1f, this.Font.Size - 2), FontStyle.Regular, this.Font.Unit))
+            using (Font small = new Font(this.Font.Name, Math.Max(1f, this.Font.Size - 2), FontStyle.Regular, this.Font.Unit))
             {
                 DrawString(g, resolutionText, small, Color.Gray, bottom, StringAlignment.Near);
             }
@@ -460,7 +460,7 @@ namespace LANRONOR
             Graphics g = e.Graphics;
             Font small = originalPriceFont ?? this.Font;
             bool showOriginal = originalPriceVisible && !string.IsNullOrEmpty(originalPriceValue);
-            using (Font big = new Font(this.Font.FontFamily, 20f, FontStyle.Bold, GraphicsUnit.Pixel))
+            using (Font big = new Font(this.Font.Name, 20f, FontStyle.Bold, GraphicsUnit.Pixel))
             using (SolidBrush priceBrush = new SolidBrush(priceForeColor))
             using (SolidBrush textBrush = new SolidBrush(this.ForeColor))
             {

@@ -434,7 +434,7 @@ namespace LANRONOR.Tests
             ListViewPlus list = UI.Get<ListViewPlus>(home, "listViewPlus1");
             Drop(home, files);
             Assert.Equal(2, list.Items.Count);
-            Assert.True(UI.WaitFor(() => list.Items[1].SubItems[4].Text == "00:00:02"), list.Items[1].SubItems[4].Text);
+            Assert.True(UI.WaitFor(() => list.Items.Cast<ListViewItem>().All(i => i.SubItems[4].Text == "00:00:02")), list.Items[0].SubItems[4].Text);
             Assert.Equal("160x120", list.Items[0].SubItems[5].Text.Trim());
             UI.Get<ComboBox>(home, "ddlFormat").Text = "MKV";
             Run(home);
