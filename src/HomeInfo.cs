@@ -1473,9 +1473,12 @@ namespace LANRONOR
             }
             if (flag)
             {
-                this.pbStart.Enabled = true;
-                this.pbStart.BackgroundImage = global::LANRONOR.Properties.Resources.startConversion;
-                this.listViewPlus1.Invalidate();
+                this.Invoke(new BackGroundWorkers(() =>
+                {
+                    this.pbStart.Enabled = true;
+                    this.pbStart.BackgroundImage = global::LANRONOR.Properties.Resources.startConversion;
+                    this.listViewPlus1.Invalidate();
+                }));
             }
         }
 
