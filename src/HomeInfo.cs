@@ -205,7 +205,9 @@ namespace LANRONOR
                                 string img_url = "http://thirdqq.qlogo.cn/qqapp/YOUR_QQ_APP_ID/" + openId + "/40";
                                 btnActivate.Visible = false;
                                 btnUmlLogin.Visible = true;
-                                login_img = Image.FromStream(WebRequest.Create(img_url).GetResponse().GetResponseStream()).GetThumbnailImage(33, 32, null, IntPtr.Zero);
+                                using (WebResponse img_response = WebRequest.Create(img_url).GetResponse())
+                                using (Image full_img = Image.FromStream(img_response.GetResponseStream()))
+                                    login_img = full_img.GetThumbnailImage(33, 32, null, IntPtr.Zero);
                                 btnUmlLogin.ButtonText = name_str;
                                 btnUmlLogin.ButtonImage = login_img;
                                 string result_vip = Common.GetUser(openId);
@@ -232,7 +234,9 @@ namespace LANRONOR
                         string img_url = "http://thirdqq.qlogo.cn/qqapp/YOUR_QQ_APP_ID/" + openId + "/40";
                         btnActivate.Visible = false;
                         btnUmlLogin.Visible = true;
-                        login_img = Image.FromStream(WebRequest.Create(img_url).GetResponse().GetResponseStream()).GetThumbnailImage(33, 32, null, IntPtr.Zero);
+                        using (WebResponse img_response = WebRequest.Create(img_url).GetResponse())
+                        using (Image full_img = Image.FromStream(img_response.GetResponseStream()))
+                            login_img = full_img.GetThumbnailImage(33, 32, null, IntPtr.Zero);
                         btnUmlLogin.ButtonText = nickname;
                         btnUmlLogin.ButtonImage = login_img;
                         string result_vip = Common.GetUser(openId);
@@ -266,7 +270,9 @@ namespace LANRONOR
                             {
                                 btnActivate.Visible = false;
                                 btnUmlLogin.Visible = true;
-                                login_img = Image.FromStream(WebRequest.Create(userinfoModel.headimgurl).GetResponse().GetResponseStream()).GetThumbnailImage(33, 32, null, IntPtr.Zero);
+                                using (WebResponse img_response = WebRequest.Create(userinfoModel.headimgurl).GetResponse())
+                                using (Image full_img = Image.FromStream(img_response.GetResponseStream()))
+                                    login_img = full_img.GetThumbnailImage(33, 32, null, IntPtr.Zero);
                                 btnUmlLogin.ButtonText = userinfoModel.nickname;
                                 btnUmlLogin.ButtonImage = login_img;
                                 string result_vip = Common.GetUser(openId);
@@ -299,7 +305,9 @@ namespace LANRONOR
                     {
                         btnActivate.Visible = false;
                         btnUmlLogin.Visible = true;
-                        login_img = Image.FromStream(WebRequest.Create(loginImg).GetResponse().GetResponseStream()).GetThumbnailImage(33, 32, null, IntPtr.Zero);
+                        using (WebResponse img_response = WebRequest.Create(loginImg).GetResponse())
+                        using (Image full_img = Image.FromStream(img_response.GetResponseStream()))
+                            login_img = full_img.GetThumbnailImage(33, 32, null, IntPtr.Zero);
                         btnUmlLogin.ButtonText = nickname;
                         btnUmlLogin.ButtonImage = login_img;
                         string result_vip = Common.GetUser(openId);
@@ -946,6 +954,7 @@ namespace LANRONOR
 
         private void GetFolder(string filePath)
         {
+            path_list.Clear();
             List<string> filelist = getPath(filePath);
             string temstr;
             bool flag1 = true;
@@ -1289,6 +1298,7 @@ namespace LANRONOR
                         logText += "[" + Path.GetFileName(filePath) + "合并(是否拼接:" + isok + ")->" + ddlFormat.Text + "]";
                     }
                     flag1 = ConvertObj(Path.GetExtension(filePath).ToLower(), item.Index, item);
+                    i = item.Index >= 0 ? item.Index : i - 1;//转换时删除了行，从这一行的新位置接着转换
                     System.Threading.Thread.Sleep(500);
 
                 }
@@ -2788,7 +2798,8 @@ namespace LANRONOR
         {
             if (index >= 0)
             {
-                ItemInfomation item_info = (ItemInfomation)this.listViewPlus1.Items[index].Tag;
+                ListViewItem deleted_lv = this.listViewPlus1.Items[index];
+                ItemInfomation item_info = (ItemInfomation)deleted_lv.Tag;
                 lstviews.Remove(item_info.FileFullPath);
                 this.listViewPlus1.RemoveFile(index);
                 if (word_thread != null)
@@ -2813,7 +2824,7 @@ namespace LANRONOR
                 {
                     this.pbStart.Enabled = true;
                 }
-                if (this.process != null)
+                if (this.process != null && deleted_lv == temp_lv)//只停止正在转换的这一行
                 {
                     try
                     {
@@ -3063,6 +3074,9 @@ namespace LANRONOR
             }
             catch (Exception)
             {
+                this._isProgressBarThreadActive = false;
+                progressBar1.Visible = false;
+                this.ucLANRONOR.Visible = true;
             }
         }
 
@@ -3146,6 +3160,9 @@ namespace LANRONOR
             }
             catch (Exception)
             {
+                this._isProgressBarThreadActive = false;
+                progressBar2.Visible = false;
+                this.ucHuifu360.Visible = true;
             }
         }
         #region 转换为音频
@@ -3604,9 +3621,9 @@ namespace LANRONOR
                     tempfile = "";
                     tempoutput = "";
                     tempfile = "\"" + file + "\"";
-                    tempoutput = "\"" + outPath;
+                    tempoutput = "\"" + outPath + "\"";
                     ItemInfomation lt1 = (ItemInfomation)lv.Tag;
-                    lt1.FileFullConvertPath = tempoutput;
+                    lt1.FileFullConvertPath = outPath;
                     lv.Tag = lt1;
                     string crf = "25";
                     if (string.IsNullOrEmpty(ss) || !isReg)
@@ -3629,7 +3646,7 @@ namespace LANRONOR
                         }
                         else
                         {
-                            start = " -i " + tempfile + " -f  mp4 -codec copy -t 180 " + tempoutput + "\"";
+                            start = " -i " + tempfile + " -f  mp4 -codec copy -t 180 " + tempoutput;
                         }
                     }
 
@@ -3952,10 +3969,10 @@ namespace LANRONOR
                         tempvideos += " -i \"" + merge_list[i] + "\"";
                     }
 
-                    start = tempvideos + " -filter_complex hstack \"" + outPath + "\"";
+                    start = tempvideos + " -filter_complex hstack=inputs=" + merge_list.Count + " \"" + outPath + "\"";
                     if (string.IsNullOrEmpty(ss) || !isReg)
                     {
-                        start = tempvideos + " -ss 00:00:01 -t 00:03:00 -filter_complex hstack \"" + outPath + "\"";
+                        start = tempvideos + " -ss 00:00:01 -t 00:03:00 -filter_complex hstack=inputs=" + merge_list.Count + " \"" + outPath + "\"";
                     }
                 }
                 else
@@ -4245,6 +4262,8 @@ namespace LANRONOR
 
                 //保存为指定路径
                 img.Save(outputFile, codecInfo, encoderParams);
+                img.Dispose();
+                sourceImg.Dispose();
                 return true;
             }
             catch

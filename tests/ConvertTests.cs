@@ -173,11 +173,18 @@ namespace LANRONOR.Tests
             File.WriteAllText(Path.Combine(folder, "notes.txt"), "not a video");
             File.WriteAllText(Path.Combine(folder, "sub", "cover.jpg"), "not a video");
             HomeInfo home = UI.Start();
-            UI.Get<List<string>>(home, "path_list").Clear();  // static, never cleared by GetFolder (first-commit behaviour)
             Drop(home, folder);
             string[] names = List(home).Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).OrderBy(n => n).ToArray();
             Assert.Equal(new[] { "a.mp4", "b.mkv", "c.wav" }, names);
             Assert.Equal(3, home.lstviews.Count);
+            // a second folder adds its own files only: no row deleted from the first comes back, no file is taken for a repeat
+            UI.Call(home, "listViewPlus1_OnDeleteButtonClicked", List(home).Items.Cast<ListViewItem>().First(i => i.SubItems[1].Text == "a.mp4").Index);
+            List<string> messages = new List<string>();
+            System.Windows.Forms.Timer box = AnswerMessage(messages);
+            Drop(home, Path.GetDirectoryName(Videos("d.mp4")[0]));
+            box.Stop();
+            Assert.Empty(messages);
+            Assert.Equal(new[] { "b.mkv", "c.wav", "d.mp4" }, List(home).Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).OrderBy(n => n));
             UI.Call(home, "btnClear_MouseClick", null, UI.Left);
             home.Hide();
         }
@@ -199,6 +206,26 @@ namespace LANRONOR.Tests
             Assert.Empty(home.lstviews);
             Assert.Equal(View.List, list.View);
             Assert.NotNull(list.BackgroundImage);
+            // during a run, deleting a finished row leaves the file being converted running and the rows after it to come
+            string folder = Path.GetDirectoryName(files[0]);
+            string longer = Path.Combine(folder, "long.mp4");
+            Process.Start(new ProcessStartInfo("ffmpeg", "-loglevel error -f lavfi -i testsrc=duration=40:size=640x480:rate=25 -pix_fmt yuv420p \"" + longer + "\"") { UseShellExecute = false }).WaitForExit();
+            Drop(home, files[0], longer, files[1]);
+            UI.Get<RadioButton>(home, "rbtType1").Checked = true;
+            System.Windows.Forms.Timer delete = new System.Windows.Forms.Timer { Interval = 50 };
+            delete.Tick += (s, e) =>
+            {
+                if (UI.Get<ListViewItem>(home, "temp_lv") == list.Items[1] && File.Exists(Out(longer, "long.mp4")))
+                {
+                    delete.Stop();
+                    UI.Call(home, "listViewPlus1_OnDeleteButtonClicked", 0);
+                }
+            };
+            delete.Start();
+            Run(home);
+            Assert.Equal(new[] { "long.mp4", "b.mp4" }, list.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
+            Assert.InRange(Duration(Out(longer, "long.mp4")), 38.5, 39.5);  // 40 s, the trial from 00:00:01
+            Assert.True(File.Exists(Out(files[1], "b.mp4")), "b.mp4 was not converted");
             home.Hide();
         }
 
@@ -314,15 +341,15 @@ namespace LANRONOR.Tests
         [Fact]
         public void Job8_MergesSideBySide()
         {
-            string[] files = Videos("a.mp4", "b.mp4");
+            string[] files = Videos("a.mp4", "b.mp4", "c.mp4");
             HomeInfo home = UI.Start();
             Function(home, "upbMerge");
             UI.Get<RadioButton>(home, "rbtOK").Checked = true;
             Drop(home, files);
             Run(home);
-            string merged = Out(files[1], "b.mp4");
-            Assert.Equal(new[] { "b.mp4" }, Directory.GetFiles(Path.GetDirectoryName(merged)).Select(Path.GetFileName));
-            Assert.Contains("codec_type=video|width=320|height=120", Probe(merged));
+            string merged = Out(files[2], "c.mp4");
+            Assert.Equal(new[] { "c.mp4" }, Directory.GetFiles(Path.GetDirectoryName(merged)).Select(Path.GetFileName));
+            Assert.Contains("codec_type=video|width=480|height=120", Probe(merged));
             home.Hide();
         }
 
