@@ -2298,7 +2298,7 @@ namespace LANRONOR
 
         private void ucMerge2_MouseClick(object sender, MouseEventArgs e)
         {
-            if ((e.Button == MouseButtons.Left) && e.Button == MouseButtons.Left)
+            if (e.Button == MouseButtons.Left)
             {
                 string url = Common.GetCompressionPath();
                 if (string.IsNullOrEmpty(url))
@@ -3617,11 +3617,8 @@ namespace LANRONOR
                     }
                     process.StartInfo.UseShellExecute = false;
 
-                    string tempfile, tempoutput;
-                    tempfile = "";
-                    tempoutput = "";
-                    tempfile = "\"" + file + "\"";
-                    tempoutput = "\"" + outPath + "\"";
+                    string tempfile = "\"" + file + "\"";
+                    string tempoutput = "\"" + outPath + "\"";
                     ItemInfomation lt1 = (ItemInfomation)lv.Tag;
                     lt1.FileFullConvertPath = outPath;
                     lv.Tag = lt1;
@@ -4114,7 +4111,7 @@ namespace LANRONOR
                         int m = int.Parse(strtime[1]);
                         int s = int.Parse(strtime[2]);
                         double txttotalseconds = (hour * 60 * 60) + (m * 60) + s;
-                        double temp_double = Convert.ToDouble(txttotalseconds / altime * 100);
+                        double temp_double = txttotalseconds / altime * 100;
 
                         if (temp_lv != null)
                         {
@@ -4186,7 +4183,7 @@ namespace LANRONOR
                     }
                     new_resolution = str22;
                     var arrtest = errStr.Substring(errStr.IndexOf("bitrate: ") + "bitrate: ".Length).Split(new string[] { "Stream" }, StringSplitOptions.None);
-                    allbitrate = arrtest[0].ToString().Split(new string[] { "kb" }, StringSplitOptions.None)[0];
+                    allbitrate = arrtest[0].Split(new string[] { "kb" }, StringSplitOptions.None)[0];
                     string[] strtime = outStr.Split(':');
                     double hour = int.Parse(strtime[0]);
                     double m = int.Parse(strtime[1]);
@@ -4331,7 +4328,6 @@ namespace LANRONOR
             }
             finally
             {
-                iSource.Dispose();
                 iSource.Dispose();
             }
         }
