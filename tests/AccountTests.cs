@@ -14,7 +14,7 @@ using Xunit;
 namespace LANRONOR.Tests
 {
     /// <summary>
-    /// Issue 4: the account (login, its restore at start, the user panel), the VIP gate and its dialogs,
+    /// The account (login, its restore at start, the user panel), the VIP gate and its dialogs,
     /// m3u8, and Common / Ini_config underneath, against the stand-in server.
     /// </summary>
     public class AccountTests : IDisposable
@@ -88,7 +88,6 @@ namespace LANRONOR.Tests
             HomeInfo.isReg = false;
         }
 
-        // Job 1
         [Fact]
         public void EmailLoginShowsTheAddressRefusesAnEmptyOneAndIsRestoredAtTheNextStart()
         {
@@ -111,7 +110,6 @@ namespace LANRONOR.Tests
             AssertLoggedIn(Start(written), Mail);
         }
 
-        // Job 2
         [Theory]
         [InlineData("btnQQ_Click", "1", "QQ0123456789ABCDEF0123456789ABCD", "QQ测试用户")]
         [InlineData("btnWeixin_Click", "2", "oWX0123456789abcdefghijklmn", "微信测试用户")]
@@ -132,7 +130,6 @@ namespace LANRONOR.Tests
             AssertLoggedIn(Start(written), name);
         }
 
-        // Job 3
         [Fact]
         public void UserPanelShowsTheUserCopiesTheIdAndLogsOut()
         {
@@ -153,7 +150,6 @@ namespace LANRONOR.Tests
             Assert.Equal("", ini.Read_ini("loginkey", "Node"));
         }
 
-        // Job 4
         [Fact]
         public void StartConversionAsksNotLoggedInUsersAndUsersWithoutVip()
         {
@@ -188,7 +184,6 @@ namespace LANRONOR.Tests
             Assert.False(HomeInfo.isReg);
         }
 
-        // Job 5
         [Fact]
         public void M3u8ConversionIsGatedAndConvertsALocalPlaylistForVip()
         {
@@ -227,7 +222,6 @@ namespace LANRONOR.Tests
             Assert.Contains("codec_type=video", ConvertTests.Probe(output));
         }
 
-        // Job 6
         [Fact]
         public void ExpireTipsNeverShowsWithTheStandInAndShowsTheDateItIsGiven()
         {

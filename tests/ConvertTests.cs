@@ -13,7 +13,7 @@ using Xunit;
 namespace LANRONOR.Tests
 {
     /// <summary>
-    /// Issue 3: the file list and the conversions, one test per job, then the rules they rest on.
+    /// The file list and the conversions, then the rules they rest on.
     /// Every run is by a user who is not logged in, so it is the trial (from 00:00:01, at most three minutes).
     /// </summary>
     public class ConvertTests
@@ -142,10 +142,8 @@ namespace LANRONOR.Tests
             UI.Call(home, "upbImage_Click", UI.Get<Control>(home, button), EventArgs.Empty);
         }
 
-        // ---- Jobs ----
-
         [Fact]
-        public void Job1_AddsFilesByTheEmptyListAndTheAddButton()
+        public void AddsFilesByTheEmptyListAndTheAddButton()
         {
             string[] files = Videos("a.mp4", "b.mkv");
             HomeInfo home = UI.Start();
@@ -166,7 +164,7 @@ namespace LANRONOR.Tests
         }
 
         [Fact]
-        public void Job2_AddsEveryVideoAndAudioBelowADroppedFolder()
+        public void AddsEveryVideoAndAudioBelowADroppedFolder()
         {
             string[] files = Videos("a.mp4", "sub/b.mkv", "c.wav");
             string folder = Path.GetDirectoryName(files[0]);
@@ -190,7 +188,7 @@ namespace LANRONOR.Tests
         }
 
         [Fact]
-        public void Job3_DeletesARowAndClearsTheList()
+        public void DeletesARowAndClearsTheList()
         {
             string[] files = Videos("a.mp4", "b.mp4");
             HomeInfo home = UI.Start();
@@ -230,7 +228,7 @@ namespace LANRONOR.Tests
         }
 
         [Fact]
-        public void Job4_OriginalFolderWritesBesideEachSource()
+        public void OriginalFolderWritesBesideEachSource()
         {
             string a = Videos("a.mp4")[0], b = Videos("b.mp4")[0];
             HomeInfo home = UI.Start();
@@ -243,7 +241,7 @@ namespace LANRONOR.Tests
         }
 
         [Fact]
-        public void Job4_CustomFolderWritesUnderTheChosenFolder()
+        public void CustomFolderWritesUnderTheChosenFolder()
         {
             string[] files = Videos("a.mp4", "b.mp4");
             string chosen = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "lanronor-" + Guid.NewGuid().ToString("N"))).FullName;
@@ -259,7 +257,7 @@ namespace LANRONOR.Tests
         }
 
         [Fact]
-        public void Job5_ConvertsAtAChosenResolutionInMode1()
+        public void ConvertsAtAChosenResolutionInMode1()
         {
             string[] files = Videos("a.mp4", "b.mp4");
             HomeInfo home = UI.Start();
@@ -272,7 +270,7 @@ namespace LANRONOR.Tests
         }
 
         [Fact]
-        public void Job5_ConvertsAtACustomResolutionInMode2()
+        public void ConvertsAtACustomResolutionInMode2()
         {
             string[] files = Videos("a.mp4");
             HomeInfo home = UI.Start();
@@ -290,7 +288,7 @@ namespace LANRONOR.Tests
         }
 
         [Fact]
-        public void Job6_MakesAGifOfEachVideo()
+        public void MakesAGifOfEachVideo()
         {
             string[] files = Videos("a.mp4", "b.avi");
             HomeInfo home = UI.Start();
@@ -303,7 +301,7 @@ namespace LANRONOR.Tests
         }
 
         [Fact]
-        public void Job7_TakesTheSoundIntoTheChosenAudioFormat()
+        public void TakesTheSoundIntoTheChosenAudioFormat()
         {
             string[] files = Videos("a.mp4", "b.mp4");
             HomeInfo home = UI.Start();
@@ -322,7 +320,7 @@ namespace LANRONOR.Tests
         }
 
         [Fact]
-        public void Job8_MergesByConcatIntoOneFileNamedAfterTheLast()
+        public void MergesByConcatIntoOneFileNamedAfterTheLast()
         {
             string[] files = Videos("a.mp4", "b.mp4", "c.mp4");
             HomeInfo home = UI.Start();
@@ -339,7 +337,7 @@ namespace LANRONOR.Tests
         }
 
         [Fact]
-        public void Job8_MergesSideBySide()
+        public void MergesSideBySide()
         {
             string[] files = Videos("a.mp4", "b.mp4", "c.mp4");
             HomeInfo home = UI.Start();
@@ -354,7 +352,7 @@ namespace LANRONOR.Tests
         }
 
         [Fact]
-        public void Job9_RunEndsFinishedAndTheRowsOpenTheirResult()
+        public void RunEndsFinishedAndTheRowsOpenTheirResult()
         {
             string[] files = Videos("a.mp4", "b.mp4");
             HomeInfo home = UI.Start();
@@ -375,8 +373,6 @@ namespace LANRONOR.Tests
             Assert.All(messages, m => Assert.EndsWith("文件不存在", m));
             home.Hide();
         }
-
-        // ---- Rules ----
 
         [Fact]
         public void DroppedFilesAreFilteredByExtension()

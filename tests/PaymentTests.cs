@@ -8,7 +8,7 @@ using Xunit;
 namespace LANRONOR.Tests
 {
     /// <summary>
-    /// Issue 5: buying VIP in PaymentInfo (plans, ways of paying, the timer and the close check).
+    /// Buying VIP in PaymentInfo (plans, ways of paying, the timer and the close check).
     /// </summary>
     public class PaymentTests
     {
@@ -93,7 +93,6 @@ namespace LANRONOR.Tests
             home.Hide();
         }
 
-        // Job 1
         [Fact]
         public void BuyOpensWeChatCodeOfPermanentPlanAndPostsTheOrder()
         {
@@ -130,7 +129,6 @@ namespace LANRONOR.Tests
             }
         }
 
-        // Job 2
         [Fact]
         public void EachPlanAndWayOfPayingMakesNewOrderAndCode()
         {
@@ -172,7 +170,7 @@ namespace LANRONOR.Tests
             }
         }
 
-        // Job 3: the real timer (every 2 s) polls the order.
+        // The real timer (every 2 s) polls the order.
         [Theory]
         [InlineData(false, false)]
         [InlineData(false, true)]
@@ -204,7 +202,7 @@ namespace LANRONOR.Tests
             }
         }
 
-        // Job 4: closing checks the order once more, then closes.
+        // Closing checks the order once more, then closes.
         [Theory]
         [InlineData(false, false)]
         [InlineData(false, true)]
@@ -231,7 +229,6 @@ namespace LANRONOR.Tests
             }
         }
 
-        // Job 5
         [Fact]
         public void BuyWhenNotLoggedInOpensLogin()
         {
